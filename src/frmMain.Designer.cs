@@ -63,6 +63,7 @@ namespace Obmevio
     private System.Windows.Forms.TextBox txtBalance;
     private System.Windows.Forms.Label label26;
     private System.Windows.Forms.LinkLabel llObmevioBuyIni;
+    private System.Windows.Forms.LinkLabel llObmevioBuyName;
     private System.Windows.Forms.TabPage tabPage6;
     private System.Windows.Forms.TextBox txtLog;
     private System.Windows.Forms.Panel panel3;
@@ -201,6 +202,7 @@ namespace Obmevio
       this.txtProductName = new System.Windows.Forms.TextBox();
       this.tabPage3 = new System.Windows.Forms.TabPage();
       this.llObmevioBuyIni = new System.Windows.Forms.LinkLabel();
+      this.llObmevioBuyName = new System.Windows.Forms.LinkLabel();
       this.lblTime = new System.Windows.Forms.Label();
       this.label12 = new System.Windows.Forms.Label();
       this.label11 = new System.Windows.Forms.Label();
@@ -723,6 +725,7 @@ namespace Obmevio
       // tabPage3
       // 
       this.tabPage3.Controls.Add(this.llObmevioBuyIni);
+      this.tabPage3.Controls.Add(this.llObmevioBuyName);
       this.tabPage3.Controls.Add(this.lblTime);
       this.tabPage3.Controls.Add(this.label12);
       this.tabPage3.Controls.Add(this.label11);
@@ -751,6 +754,13 @@ namespace Obmevio
       this.llObmevioBuyIni.Name = "llObmevioBuyIni";
       this.llObmevioBuyIni.TabStop = true;
       this.llObmevioBuyIni.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llObmevioBuyIni_LinkClicked);
+      // 
+      // llObmevioBuyName
+      // 
+      resources.ApplyResources(this.llObmevioBuyName, "llObmevioBuyName");
+      this.llObmevioBuyName.Name = "llObmevioBuyName";
+      this.llObmevioBuyName.TabStop = true;
+      this.llObmevioBuyName.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llObmevioBuyName_LinkClicked);
       // 
       // lblTime
       // 

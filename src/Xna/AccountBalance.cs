@@ -1,0 +1,10 @@
+namespace Obmevio.Xna
+{
+  public class AccountBalance
+  {
+    public class Rootobject
+    {
+      public double result;
+    }
+  }
+}

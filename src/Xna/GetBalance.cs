@@ -1,0 +1,15 @@
+namespace Obmevio.Xna
+{
+  public class GetBalance
+  {
+    public class Rootobject
+    {
+      public Result result;
+    }
+
+    public class Result
+    {
+      public long balance;
+    }
+  }
+}

@@ -1,0 +1,10 @@
+namespace Obmevio.Xna
+{
+  public class XnaReponse
+  {
+    public class Rootobject
+    {
+      public string id;
+    }
+  }
+}

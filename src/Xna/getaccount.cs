@@ -1,0 +1,10 @@
+namespace Obmevio.Xna
+{
+  public class getaccount
+  {
+    public class Rootobject
+    {
+      public string result;
+    }
+  }
+}

@@ -1,0 +1,10 @@
+namespace Obmevio.Xna
+{
+  public class getnewaddress
+  {
+    public class Rootobject
+    {
+      public string result;
+    }
+  }
+}

@@ -1,0 +1,10 @@
+namespace Obmevio.Xna
+{
+  public class verifymessage
+  {
+    public class Rootobject
+    {
+      public bool result;
+    }
+  }
+}
