@@ -55,6 +55,15 @@ namespace Security.Tests
       FormHelper.Click(form, "bnFileBrowse_Click");
     }
 
+    // Deletes the packed file's original, then unpacks its package paid from the buyer account.
+    public static void Unpack(frmMain form, string strFile)
+    {
+      File.Delete(strFile);
+      FormHelper.Click(form, "llObmevioBuy_LinkClicked");
+      FormHelper.Browse(form, strFile + ".xna");
+      FormHelper.Click(form, "llUnPackS_LinkClicked");
+    }
+
     // Closes the next message box that any thread shows; true when one was shown.
     public static bool CloseMessageBox(int nSeconds)
     {

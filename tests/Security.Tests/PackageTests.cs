@@ -55,11 +55,7 @@ namespace Security.Tests
       string strSeller = (string) FormHelper.Rpc("getnewaddress", "[\"seller\"]");
       string strFile = FormHelper.Pack(form, 100000, "TOTP_SECRET_PLACEHOLDER", strIssuer, strSeller);
       byte[] content = File.ReadAllBytes(strFile);
-      File.Delete(strFile);
-
-      FormHelper.Click(form, "llObmevioBuy_LinkClicked");
-      FormHelper.Browse(form, strFile + ".xna");
-      FormHelper.Click(form, "llUnPackS_LinkClicked");
+      FormHelper.Unpack(form, strFile);
       FormHelper.WaitFor(() => FormHelper.Text(form, "lblInfo") == "Decrypt file complete." && FormHelper.Get<ProgressBar>(form, "progressBar1").Value == 10, 60);
       Assert.Equal(content, File.ReadAllBytes(strFile));
       Assert.Equal(6.0, FormHelper.Balance(strIssuer));
@@ -74,10 +70,7 @@ namespace Security.Tests
       frmMain form = FormHelper.Open();
       string strIssuer = (string) FormHelper.Rpc("getnewaddress", "[\"issuer\"]");
       string strFile = FormHelper.Pack(form, 100, "another secret", strIssuer, "XSeller");
-      File.Delete(strFile);
-      FormHelper.Click(form, "llObmevioBuy_LinkClicked");
-      FormHelper.Browse(form, strFile + ".xna");
-      FormHelper.Click(form, "llUnPackS_LinkClicked");
+      FormHelper.Unpack(form, strFile);
       Assert.True(FormHelper.CloseMessageBox(20));
       Assert.False(File.Exists(strFile));
       Assert.Equal(0.0, FormHelper.Balance(strIssuer));

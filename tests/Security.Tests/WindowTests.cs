@@ -1,6 +1,5 @@
 using Obmevio;
 using Obmevio.Xna;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
