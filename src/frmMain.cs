@@ -326,9 +326,9 @@ namespace Obmevio
     private void PackFileSeller()
     {
       int count = this.lvSeller.Items.Count;
+      this.m_fhs = new FilePayHeaderSeller[count];
       if (count == 0)
         return;
-      this.m_fhs = new FilePayHeaderSeller[count];
       int index = 0;
       foreach (ListViewItem listViewItem in this.lvSeller.Items)
       {
@@ -507,6 +507,7 @@ namespace Obmevio
       this.txtSign.Text = filePayHeaderSecret.strSign;
       this.txtPercent.Text = filePayHeaderSecret.dPercentIssue.ToString();
       this.txtPrice.Text = filePayHeaderSecret.dPrice.ToString();
+      this.lvSeller.Items.Clear();
       int nSellerCount = filePayHeaderSecret.nSellerCount;
       if (nSellerCount > 0)
       {

@@ -82,7 +82,7 @@ namespace Security.Tests
       return false;
     }
 
-    // Loads a new file of nBytes random bytes, fills the pack fields and packs it; returns the file's path.
+    // Loads a new file of nBytes random bytes, fills the pack fields (no seller when strSeller is null) and packs it; returns the file's path.
     public static string Pack(frmMain form, int nBytes, string strSecret, string strIssuer, string strSeller)
     {
       string strFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin");
@@ -93,9 +93,12 @@ namespace Security.Tests
       FormHelper.Set(form, "txtAddressIssue", strIssuer);
       FormHelper.Set(form, "txtPercent", "60");
       FormHelper.Set(form, "txtPrice", "10");
-      FormHelper.Set(form, "txtAddressSeller", strSeller);
-      FormHelper.Set(form, "txtPercentSeller", "40");
-      FormHelper.Click(form, "llSellerAdd_LinkClicked");
+      if (strSeller != null)
+      {
+        FormHelper.Set(form, "txtAddressSeller", strSeller);
+        FormHelper.Set(form, "txtPercentSeller", "40");
+        FormHelper.Click(form, "llSellerAdd_LinkClicked");
+      }
       FormHelper.Set(form, "txtProductName", "Übersicht 数据");
       FormHelper.Set(form, "txtProductMemo", "line one\r\nline two");
       FormHelper.Set(form, "txtTSecret", strSecret);

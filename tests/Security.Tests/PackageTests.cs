@@ -26,7 +26,7 @@ namespace Security.Tests
     }
 
     [Fact]
-    public void PackWritesAHeaderThatLoadsBack()
+    public void PackWritesAHeaderThatLoadsBackAndVerifiesWithAndWithoutSellers()
     {
       FormHelper.StartNode();
       frmMain form = FormHelper.Open();
@@ -36,13 +36,19 @@ namespace Security.Tests
       string strCRC = FormHelper.Text(form, "txtCRC");
       string strSign = FormHelper.Text(form, "txtSign");
       Assert.NotEqual("", strSign);
-      form.Close();
-
-      form = FormHelper.Open();
       FormHelper.Browse(form, strFile + ".xna");
+      FormHelper.Click(form, "llSignVeify_LinkClicked");
+      Assert.Equal("Legal Xna File!", FormHelper.Text(form, "lblInfo"));
       Assert.Equal(string.Join("|", strIssuer, strCRC, strSign, "60", "10", "Übersicht 数据", "line one\r\nline two"), string.Join("|", new string[] { "txtAddressIssue", "txtCRC", "txtSign", "txtPercent", "txtPrice", "txtProductName", "txtProductMemo" }.Select(s => FormHelper.Text(form, s))));
       ListViewItem seller = FormHelper.Get<ListView>(form, "lvSeller").Items.Cast<ListViewItem>().Single();
       Assert.Equal("XSeller 40", seller.Text + " " + seller.SubItems[1].Text);
+
+      strFile = FormHelper.Pack(form, 100, "some secret", strIssuer, null);
+      FormHelper.Browse(form, strFile + ".xna");
+      FormHelper.Click(form, "llSignVeify_LinkClicked");
+      Assert.Equal("Legal Xna File!", FormHelper.Text(form, "lblInfo"));
+      Assert.Equal("Übersicht 数据", FormHelper.Text(form, "txtProductName"));
+      Assert.Empty(FormHelper.Get<ListView>(form, "lvSeller").Items);
       form.Close();
     }
 
