@@ -30,7 +30,7 @@ namespace XnaNode
         if (strArg.Contains("="))
         {
           string[] parts = strArg.Split('=');
-          this.Mine(new List<Vin>(), this.AccountAddress(parts[0]), decimal.Parse(parts[1], CultureInfo.InvariantCulture), 0m, null);
+          this.Mine(new List<Vout>(), this.AccountAddress(parts[0]), decimal.Parse(parts[1], CultureInfo.InvariantCulture), 0m, null);
         }
         else if (strArg != strPort)
           this.m_listener.Prefixes.Add("http://" + strArg + ":" + strPort + "/");
@@ -41,11 +41,6 @@ namespace XnaNode
     {
       this.m_listener.Start();
       new Thread(new ThreadStart(this.Serve)) { IsBackground = true }.Start();
-    }
-
-    public void Stop()
-    {
-      this.m_listener.Close();
     }
 
     private void Serve()
@@ -116,7 +111,7 @@ namespace XnaNode
           return new JArray(this.Unspent(AddressList(Param(p, 0, "addresses"))).Select(o => new JObject() { { "address", o.address }, { "txid", o.tx.txid }, { "outputIndex", o.n }, { "satoshis", Satoshis(o.value) }, { "height", o.tx.height } }));
         case "getrawtransaction":
           Tx raw = this.m_txs.First(t => t.txid == (string) Param(p, 0, "txid"));
-          return new JObject() { { "txid", raw.txid }, { "time", raw.time }, { "confirmations", this.m_txs.Count - raw.height }, { "vin", new JArray(raw.vin.Select(i => new JObject() { { "txid", i.txid }, { "vout", i.n }, { "address", i.address }, { "value", i.value } })) }, { "vout", new JArray(raw.vout.Select(o => new JObject() { { "value", o.value }, { "n", o.n }, { "scriptPubKey", Addresses(o.address) } })) } };
+          return new JObject() { { "txid", raw.txid }, { "time", raw.time }, { "confirmations", this.m_txs.Count - raw.height }, { "vin", new JArray(raw.vin.Select(i => new JObject() { { "txid", i.tx.txid }, { "vout", i.n }, { "address", i.address }, { "value", i.value } })) }, { "vout", new JArray(raw.vout.Select(o => new JObject() { { "value", o.value }, { "n", o.n }, { "scriptPubKey", Addresses(o.address) } })) } };
       }
       throw new InvalidOperationException("Method not found: " + strMethod);
     }
@@ -176,10 +171,10 @@ namespace XnaNode
       if (dHeld < dAmount)
         throw new InvalidOperationException("Insufficient funds");
       coins.ForEach(o => o.spent = true);
-      return this.Mine(coins.Select(o => new Vin() { txid = o.tx.txid, n = o.n, address = o.address, value = o.value }).ToList(), strTo, dAmount, dHeld - dAmount, strFrom);
+      return this.Mine(coins, strTo, dAmount, dHeld - dAmount, strFrom);
     }
 
-    private string Mine(List<Vin> vin, string strTo, decimal dAmount, decimal dChange, string strChange)
+    private string Mine(List<Vout> vin, string strTo, decimal dAmount, decimal dChange, string strChange)
     {
       Tx tx = new Tx() { height = this.m_txs.Count, time = DateTimeOffset.UtcNow.ToUnixTimeSeconds(), vin = vin, vout = new List<Vout>() };
       tx.txid = BitConverter.ToString(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(tx.height + strTo + dAmount + Guid.NewGuid()))).Replace("-", "").ToLower();
@@ -205,16 +200,8 @@ namespace XnaNode
       public string txid;
       public int height;
       public long time;
-      public List<Vin> vin;
+      public List<Vout> vin;
       public List<Vout> vout;
-    }
-
-    private class Vin
-    {
-      public string txid;
-      public int n;
-      public string address;
-      public decimal value;
     }
 
     private class Vout
