@@ -179,7 +179,7 @@ namespace Obmevio
         string str = this.Signmessage(this.txtAddressIssue.Text, this.txtCRC.Text + file_secret_header_get_crc);
         this.m_fph1.strSign = str;
         this.txtSign.Text = str;
-        if (str == "")
+        if (string.IsNullOrEmpty(str))
         {
           this.Info("Sign Connect error.");
         }
@@ -344,7 +344,7 @@ namespace Obmevio
         return;
       int num = Marshal.SizeOf(typeof (FilePayHeader));
       Trace.WriteLine("FilePayHeaderInit长度为：" + num.ToString());
-      FileStream fileStream1 = new FileStream(this.txtFileName.Text + "." + this.m_fph1.strCoinName, FileMode.Create);
+      using FileStream fileStream1 = new FileStream(this.txtFileName.Text + "." + this.m_fph1.strCoinName, FileMode.Create);
       BinaryWriter binaryWriter = new BinaryWriter((Stream) fileStream1);
       BinaryFileHelper.WriteStruct<FilePayHeaderSecret>((BinaryWriter) binaryWriter, this.m_fph1);
       if (this.m_fhs != null)
@@ -365,7 +365,7 @@ namespace Obmevio
         try
         {
           this.setProgress(2);
-          Stream stream = this.m_aes.Encrypt((Stream) inFileStream);
+          using Stream stream = this.m_aes.Encrypt((Stream) inFileStream);
           this.setProgress(4);
           this.setProgress(6);
           stream.CopyTo((Stream) fileStream1);
@@ -482,7 +482,7 @@ namespace Obmevio
         this.Info("File does not exist!");
         return false;
       }
-      FileStream fileStream = new FileStream(this.txtFileName.Text, FileMode.OpenOrCreate, FileAccess.Read);
+      using FileStream fileStream = new FileStream(this.txtFileName.Text, FileMode.OpenOrCreate, FileAccess.Read);
       BinaryReader binaryReader = new BinaryReader((Stream) fileStream);
       FilePayHeaderSecret filePayHeaderSecret = BinaryFileHelper.ReadStruct<FilePayHeaderSecret>(binaryReader, 0);
       this.m_fph1 = filePayHeaderSecret;
@@ -557,7 +557,7 @@ namespace Obmevio
 
     private void UnpackFileSecret()
     {
-      FileStream fileStream = new FileStream(this.txtFileName.Text, FileMode.OpenOrCreate, FileAccess.Read);
+      using FileStream fileStream = new FileStream(this.txtFileName.Text, FileMode.OpenOrCreate, FileAccess.Read);
       BinaryReader binaryReader = new BinaryReader((Stream) fileStream);
       FilePayHeaderSecret filePayHeaderSecret = BinaryFileHelper.ReadStruct<FilePayHeaderSecret>(binaryReader, 0);
       Trace.WriteLine("FilePayHeader:--" + filePayHeaderSecret.strCoinName + filePayHeaderSecret.nVesion.ToString());
@@ -598,7 +598,7 @@ namespace Obmevio
         string getFileName = this.UnPacketFileGetFileName();
         try
         {
-          FileStream outFileStream = new FileStream(getFileName, FileMode.Create);
+          using FileStream outFileStream = new FileStream(getFileName, FileMode.Create);
           string base64String = Convert.ToBase64String(Enumerable.ToArray<byte>(Enumerable.Take<byte>((IEnumerable<byte>) Encoding.Default.GetBytes(filePayHeaderSecret.strCRC), 16)));
           string str = this.SecretEncode001(filePayHeaderSecret.strSecret, filePayHeaderSecret.strCRC);
           this.m_aes = new AesCrypter(Tuple.Create<byte[], byte[]>(Convert.FromBase64String(str), Convert.FromBase64String(base64String)));
@@ -796,7 +796,7 @@ namespace Obmevio
       JObject jobject = new JObject();
       jobject.Add("address", (JToken) strAddress);
       jobject.Add("signature", (JToken) strSign);
-      jobject.Add("message", (JToken) strAddress);
+      jobject.Add("message", (JToken) strMessage);
       string input = XnaBalance.Connect(new XnaRequest()
       {
         reqid = "0",
@@ -930,11 +930,14 @@ namespace Obmevio
       {
         getaddressutxos.Rootobject rootobject = JsonConvert.DeserializeObject<getaddressutxos.Rootobject>(str);
         double num1 = 0.0;
+        HashSet<string> txids = new HashSet<string>();
         if (rootobject != null)
         {
           foreach (getaddressutxos.Result obj in rootobject.result)
           {
             string strTxid = obj.txid;
+            if (!txids.Add(strTxid))
+              continue;
             double rawtransaction = this.GetRawtransaction(strTxid, strAddress);
             num1 += rawtransaction;
           }

@@ -26,7 +26,7 @@ namespace Security.Tests
     }
 
     [Fact]
-    public void PackWritesAHeaderThatLoadsBackAndVerifiesWithAndWithoutSellers()
+    public void PackWritesAHeaderThatLoadsBackAndVerifiesWithAndWithoutSellersAndNeedsASignature()
     {
       FormHelper.StartNode();
       frmMain form = FormHelper.Open();
@@ -49,6 +49,13 @@ namespace Security.Tests
       Assert.Equal("Legal Xna File!", FormHelper.Text(form, "lblInfo"));
       Assert.Equal("Übersicht 数据", FormHelper.Text(form, "txtProductName"));
       Assert.Empty(FormHelper.Get<ListView>(form, "lvSeller").Items);
+
+      File.Delete(strFile + ".xna");
+      FormHelper.Browse(form, strFile);
+      FormHelper.Set(form, "txtAddressIssue", "XNotInTheWallet");
+      FormHelper.Click(form, "llPackS_LinkClicked");
+      Assert.Equal("Sign Connect error.", FormHelper.Text(form, "lblInfo"));
+      Assert.False(File.Exists(strFile + ".xna"));
       form.Close();
     }
 
