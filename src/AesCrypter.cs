@@ -17,12 +17,12 @@ namespace Obmevio
 
     public Stream Encrypt(Stream input)
     {
-      return (Stream) new CryptoStream(input, this.m_aes.CreateEncryptor(), CryptoStreamMode.Read);
+      return new CryptoStream(input, this.m_aes.CreateEncryptor(), CryptoStreamMode.Read);
     }
 
     public Stream Decrypt(Stream input)
     {
-      return (Stream) new CryptoStream(input, this.m_aes.CreateDecryptor(), CryptoStreamMode.Read);
+      return new CryptoStream(input, this.m_aes.CreateDecryptor(), CryptoStreamMode.Read);
     }
   }
 }

@@ -13,7 +13,7 @@ namespace Obmevio
       IntPtr ptr = Marshal.AllocHGlobal(nSize);
       try
       {
-        Marshal.StructureToPtr((object) value, ptr, false);
+        Marshal.StructureToPtr(value, ptr, false);
         Marshal.Copy(ptr, buffer, 0, nSize);
       }
       finally
@@ -25,17 +25,17 @@ namespace Obmevio
 
     public static T ReadStruct<T>(BinaryReader br, int nOffset) where T : struct
     {
-      br.BaseStream.Seek((long) nOffset, SeekOrigin.Begin);
+      br.BaseStream.Seek(nOffset, SeekOrigin.Begin);
       return BinaryFileHelper.ReadStructContinue<T>(br, 0);
     }
 
     public static T ReadStructContinue<T>(BinaryReader br, int nOffset) where T : struct
     {
-      br.BaseStream.Seek((long) nOffset, SeekOrigin.Current);
+      br.BaseStream.Seek(nOffset, SeekOrigin.Current);
       int nSize = Marshal.SizeOf(typeof (T));
       byte[] buffer = new byte[nSize];
       byte[] data = br.ReadBytes(nSize);
-      Array.Copy((Array) data, (Array) buffer, data.Length);
+      Array.Copy(data, buffer, data.Length);
       IntPtr ptr = Marshal.AllocHGlobal(nSize);
       try
       {

@@ -12,7 +12,7 @@ namespace Obmevio
       using (FileStream fileStream = new FileStream(strFileName, FileMode.Open, FileAccess.Read))
       {
         using (SHA512 sha512 = SHA512.Create())
-          return FileCrypt.ToHex(sha512.ComputeHash((Stream) fileStream), false);
+          return FileCrypt.ToHex(sha512.ComputeHash(fileStream), false);
       }
     }
 
@@ -38,7 +38,7 @@ namespace Obmevio
     {
       byte[] bytes = new byte[nLength];
       byte[] text = Encoding.UTF8.GetBytes(strText);
-      Array.Copy((Array) text, (Array) bytes, Math.Min(text.Length, nLength));
+      Array.Copy(text, bytes, Math.Min(text.Length, nLength));
       return bytes;
     }
 

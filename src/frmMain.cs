@@ -3,7 +3,6 @@ using Obmevio.Xna;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -30,23 +29,23 @@ namespace Obmevio
     protected Inifile m_ini;
     private FilePayHeaderSeller[] m_fhs;
     private bool m_bDonate;
-    private frmMain.Language CurrentSelectedLanguage;
+    private Language CurrentSelectedLanguage;
 
     public frmMain()
     {
       this.InitializeComponent();
       this.m_ini = new Inifile();
       this.m_strTxtid = "";
-      this.m_fhs = (FilePayHeaderSeller[]) null;
+      this.m_fhs = null;
       this.m_bDonate = true;
       string defaultLanguage = Obmevio.Properties.Properties.Default.DefaultLanguage;
       MultiLanguage.SetDefaultLanguage(defaultLanguage);
-      MultiLanguage.LoadLanguage((Control) this, typeof (frmMain));
+      MultiLanguage.LoadLanguage(this, typeof (frmMain));
       string lower = defaultLanguage.ToLower();
       if (lower == "zh-cn")
-        this.CurrentSelectedLanguage = frmMain.Language.ChineseSimplified;
+        this.CurrentSelectedLanguage = Language.ChineseSimplified;
       else if (lower == "en-us")
-        this.CurrentSelectedLanguage = frmMain.Language.English;
+        this.CurrentSelectedLanguage = Language.English;
     }
 
     protected void Log(string stMessage)
@@ -67,7 +66,7 @@ namespace Obmevio
       if (this.m_ini.m_cfg["General"]["Donate"].StringValue != "1")
         this.m_bDonate = false;
       foreach (string stringValue in models)
-        this.lbModel.Items.Add((object) stringValue);
+        this.lbModel.Items.Add(stringValue);
       XnaBalance.hostName = this.txtIP.Text;
       XnaBalance.port = this.txtPort.Text;
       this.Log("Config file: " + this.m_ini.GetInifileName());
@@ -76,7 +75,7 @@ namespace Obmevio
     protected string Getnewaddress(string strAccount)
     {
       JObject jobject = new JObject();
-      jobject.Add("account", (JToken) strAccount);
+      jobject.Add("account", strAccount);
       string str = XnaBalance.Connect(new XnaRequest()
       {
         reqid = "0",
@@ -111,7 +110,7 @@ namespace Obmevio
     protected string Getaccountaddress(string strAccount)
     {
       JObject jobject = new JObject();
-      jobject.Add("account", (JToken) strAccount);
+      jobject.Add("account", strAccount);
       string str = XnaBalance.Connect(new XnaRequest()
       {
         reqid = "0",
@@ -136,7 +135,7 @@ namespace Obmevio
     {
       if (this.InvokeRequired)
       {
-        this.Invoke((Delegate) new Action<string>(this.Info), (object) strInfo);
+        this.Invoke(new Action<string>(this.Info), strInfo);
       }
       else
       {
@@ -149,7 +148,7 @@ namespace Obmevio
       this.setProgress(0);
       OpenFileDialog openFileDialog = new OpenFileDialog();
       openFileDialog.Filter = "*.*|*.*";
-      if (((CommonDialog) openFileDialog).ShowDialog() != DialogResult.OK)
+      if (openFileDialog.ShowDialog() != DialogResult.OK)
         return;
       this.txtFileName.Text = openFileDialog.FileName;
       try
@@ -198,8 +197,8 @@ namespace Obmevio
     protected string Walletpassphrase(string strPwd)
     {
       JObject jobject = new JObject();
-      jobject.Add("passphrase", (JToken) strPwd);
-      jobject.Add("timeout", (JToken) 120);
+      jobject.Add("passphrase", strPwd);
+      jobject.Add("timeout", 120);
       string str = XnaBalance.Connect(new XnaRequest()
       {
         reqid = "0",
@@ -211,7 +210,7 @@ namespace Obmevio
       {
         XnaReponse.Rootobject rootobject = JsonConvert.DeserializeObject<XnaReponse.Rootobject>(str);
         if (rootobject != null)
-          Trace.WriteLine("Walletpassphrase--" + (object) rootobject.id);
+          Trace.WriteLine("Walletpassphrase--" + rootobject.id);
       }
       return str;
     }
@@ -219,8 +218,8 @@ namespace Obmevio
     protected string Signmessage2(string strAddress, string strMessage)
     {
       JObject jobject = new JObject();
-      jobject.Add("address", (JToken) strAddress);
-      jobject.Add("message", (JToken) strMessage);
+      jobject.Add("address", strAddress);
+      jobject.Add("message", strMessage);
       XnaRequest request = new XnaRequest()
       {
         reqid = "0",
@@ -228,7 +227,7 @@ namespace Obmevio
         reqparams = jobject,
         reqjsonrpc = "2.0"
       };
-      Trace.WriteLine((object)request.reqparams);
+      Trace.WriteLine(request.reqparams);
       string input = XnaBalance.Connect(request);
       if (JsonHelper.IsJson(input))
       {
@@ -276,7 +275,7 @@ namespace Obmevio
       this.progressBar1.BackColor = Color.Green;
       this.progressBar1.Minimum = 0;
       this.progressBar1.Maximum = 10;
-      this.txtTCode.Text = new TimeAuthenticator((IUsedCodesManager) null, (Func<DateTime>) null, 30, 2).GetCode("TOTP_SECRET_PLACEHOLDER");
+      this.txtTCode.Text = new TimeAuthenticator(null, null, 30, 2).GetCode("TOTP_SECRET_PLACEHOLDER");
       this.lvSeller.Items.Clear();
       this.setProgress(0);
       if (!this.UnpackFileSecretHead())
@@ -345,30 +344,30 @@ namespace Obmevio
       int num = Marshal.SizeOf(typeof (FilePayHeader));
       Trace.WriteLine("FilePayHeaderInit长度为：" + num.ToString());
       using FileStream fileStream1 = new FileStream(this.txtFileName.Text + "." + this.m_fph1.strCoinName, FileMode.Create);
-      BinaryWriter binaryWriter = new BinaryWriter((Stream) fileStream1);
-      BinaryFileHelper.WriteStruct<FilePayHeaderSecret>((BinaryWriter) binaryWriter, this.m_fph1);
+      BinaryWriter binaryWriter = new BinaryWriter(fileStream1);
+      BinaryFileHelper.WriteStruct(binaryWriter, this.m_fph1);
       if (this.m_fhs != null)
       {
         foreach (FilePayHeaderSeller fpfSeller in this.m_fhs)
         {
-          BinaryFileHelper.WriteStruct<FilePayHeaderSeller>((BinaryWriter) binaryWriter, fpfSeller);
+          BinaryFileHelper.WriteStruct(binaryWriter, fpfSeller);
           Trace.WriteLine(fpfSeller.strAddressSeller);
         }
       }
-      BinaryFileHelper.WriteStruct<FileProduct>((BinaryWriter) binaryWriter, this.m_pf);
-      string base64String = Convert.ToBase64String(Enumerable.ToArray<byte>(Enumerable.Take<byte>((IEnumerable<byte>) Encoding.Default.GetBytes(this.txtCRC.Text), 16)));
+      BinaryFileHelper.WriteStruct(binaryWriter, this.m_pf);
+      string base64String = Convert.ToBase64String(Encoding.Default.GetBytes(this.txtCRC.Text).Take(16).ToArray());
       string str = this.SecretEncode001(this.txtTSecret.Text, this.txtCRC.Text);
-      this.m_aes = new AesCrypter(Tuple.Create<byte[], byte[]>(Convert.FromBase64String(str), Convert.FromBase64String(base64String)));
+      this.m_aes = new AesCrypter(Tuple.Create(Convert.FromBase64String(str), Convert.FromBase64String(base64String)));
       long length = 0L;
       using (FileStream inFileStream = new FileStream(this.txtFileName.Text, FileMode.OpenOrCreate, FileAccess.Read))
       {
         try
         {
           this.setProgress(2);
-          using Stream stream = this.m_aes.Encrypt((Stream) inFileStream);
+          using Stream stream = this.m_aes.Encrypt(inFileStream);
           this.setProgress(4);
           this.setProgress(6);
-          stream.CopyTo((Stream) fileStream1);
+          stream.CopyTo(fileStream1);
           length = fileStream1.Length;
           fileStream1.Flush();
           stream.Close();
@@ -390,7 +389,7 @@ namespace Obmevio
     {
       if (this.InvokeRequired)
       {
-        this.Invoke((Delegate) new Action<int>(this.setProgress), (object) progress);
+        this.Invoke(new Action<int>(this.setProgress), progress);
       }
       else
       {
@@ -402,7 +401,7 @@ namespace Obmevio
     {
       if (this.InvokeRequired)
       {
-        this.Invoke((Delegate) new Action<Color>(this.setColor), (object) color);
+        this.Invoke(new Action<Color>(this.setColor), color);
       }
       else
       {
@@ -450,7 +449,7 @@ namespace Obmevio
       string str = strCRC.Substring(strCRC.Length - 6) + "e";
       string text3 = FileCrypt.AesTextEncryption(strSecret, text1, text2) + str;
       string text4 = new Crypt4_3DES().EncryptString(text3);
-      string base64String = Convert.ToBase64String(Enumerable.ToArray<byte>(Enumerable.Take<byte>((IEnumerable<byte>) Encoding.Default.GetBytes(text4), 32)));
+      string base64String = Convert.ToBase64String(Encoding.Default.GetBytes(text4).Take(32).ToArray());
       return base64String;
     }
 
@@ -483,7 +482,7 @@ namespace Obmevio
         return false;
       }
       using FileStream fileStream = new FileStream(this.txtFileName.Text, FileMode.OpenOrCreate, FileAccess.Read);
-      BinaryReader binaryReader = new BinaryReader((Stream) fileStream);
+      BinaryReader binaryReader = new BinaryReader(fileStream);
       FilePayHeaderSecret filePayHeaderSecret = BinaryFileHelper.ReadStruct<FilePayHeaderSecret>(binaryReader, 0);
       this.m_fph1 = filePayHeaderSecret;
       if (!this.UnpackFileVersionCheck(filePayHeaderSecret.Header, filePayHeaderSecret.nVesion, filePayHeaderSecret.nFlag, filePayHeaderSecret.strCoinName))
@@ -558,7 +557,7 @@ namespace Obmevio
     private void UnpackFileSecret()
     {
       using FileStream fileStream = new FileStream(this.txtFileName.Text, FileMode.OpenOrCreate, FileAccess.Read);
-      BinaryReader binaryReader = new BinaryReader((Stream) fileStream);
+      BinaryReader binaryReader = new BinaryReader(fileStream);
       FilePayHeaderSecret filePayHeaderSecret = BinaryFileHelper.ReadStruct<FilePayHeaderSecret>(binaryReader, 0);
       Trace.WriteLine("FilePayHeader:--" + filePayHeaderSecret.strCoinName + filePayHeaderSecret.nVesion.ToString());
       Trace.WriteLine("dPrice:--" + filePayHeaderSecret.dPrice.ToString());
@@ -578,7 +577,7 @@ namespace Obmevio
       this.m_pf = BinaryFileHelper.ReadStructContinue<FileProduct>(binaryReader, 0);
       string strSecret = filePayHeaderSecret.strSecret;
       string strA = this.txtTCode.Text;
-      TimeAuthenticator authenticator = new TimeAuthenticator((IUsedCodesManager) null, (Func<DateTime>) null, 30, 2);
+      TimeAuthenticator authenticator = new TimeAuthenticator(null, null, 30, 2);
       if (strA == "")
       {
         MessageBox.Show("code is null！");
@@ -599,13 +598,13 @@ namespace Obmevio
         try
         {
           using FileStream outFileStream = new FileStream(getFileName, FileMode.Create);
-          string base64String = Convert.ToBase64String(Enumerable.ToArray<byte>(Enumerable.Take<byte>((IEnumerable<byte>) Encoding.Default.GetBytes(filePayHeaderSecret.strCRC), 16)));
+          string base64String = Convert.ToBase64String(Encoding.Default.GetBytes(filePayHeaderSecret.strCRC).Take(16).ToArray());
           string str = this.SecretEncode001(filePayHeaderSecret.strSecret, filePayHeaderSecret.strCRC);
-          this.m_aes = new AesCrypter(Tuple.Create<byte[], byte[]>(Convert.FromBase64String(str), Convert.FromBase64String(base64String)));
+          this.m_aes = new AesCrypter(Tuple.Create(Convert.FromBase64String(str), Convert.FromBase64String(base64String)));
           this.setProgress(6);
-          Stream stream = this.m_aes.Decrypt((Stream) fileStream);
+          Stream stream = this.m_aes.Decrypt(fileStream);
           this.setProgress(7);
-          stream.CopyTo((Stream) outFileStream);
+          stream.CopyTo(outFileStream);
           stream.Close();
           this.setProgress(8);
           outFileStream.Flush();
@@ -731,9 +730,9 @@ namespace Obmevio
     protected int Gettxout(string strTxtid)
     {
       JObject jobject = new JObject();
-      jobject.Add("txid", (JToken) strTxtid);
-      jobject.Add("n", (JToken) 1);
-      jobject.Add("include_mempool", (JToken) 1);
+      jobject.Add("txid", strTxtid);
+      jobject.Add("n", 1);
+      jobject.Add("include_mempool", 1);
       XnaRequest request = new XnaRequest();
       request.reqid = "0";
       request.reqmethod = "gettxout";
@@ -757,9 +756,9 @@ namespace Obmevio
     protected int Gettxout(string strServer, string strTxtid)
     {
       JObject jobject = new JObject();
-      jobject.Add("txid", (JToken) strTxtid);
-      jobject.Add("n", (JToken) 1);
-      jobject.Add("include_mempool", (JToken) 1);
+      jobject.Add("txid", strTxtid);
+      jobject.Add("n", 1);
+      jobject.Add("include_mempool", 1);
       XnaRequest request = new XnaRequest();
       request.reqid = "0";
       request.reqmethod = "gettxout";
@@ -794,9 +793,9 @@ namespace Obmevio
     protected string Verifymessage2(string strAddress, string strSign, string strMessage)
     {
       JObject jobject = new JObject();
-      jobject.Add("address", (JToken) strAddress);
-      jobject.Add("signature", (JToken) strSign);
-      jobject.Add("message", (JToken) strMessage);
+      jobject.Add("address", strAddress);
+      jobject.Add("signature", strSign);
+      jobject.Add("message", strMessage);
       string input = XnaBalance.Connect(new XnaRequest()
       {
         reqid = "0",
@@ -841,7 +840,7 @@ namespace Obmevio
     protected string Getaccount(string strAddress)
     {
       JObject jobject = new JObject();
-      jobject.Add("address", (JToken) strAddress);
+      jobject.Add("address", strAddress);
       string str = XnaBalance.Connect(new XnaRequest()
       {
         reqid = "0",
@@ -851,7 +850,7 @@ namespace Obmevio
       });
       if (JsonHelper.IsJson(str))
       {
-        Obmevio.Xna.getaccount.Rootobject rootobject = JsonConvert.DeserializeObject<Obmevio.Xna.getaccount.Rootobject>(str);
+        getaccount.Rootobject rootobject = JsonConvert.DeserializeObject<getaccount.Rootobject>(str);
         this.lblTime.Text = rootobject.result;
         Trace.WriteLine(rootobject.result);
       }
@@ -879,7 +878,7 @@ namespace Obmevio
       if (strAddress == "")
         return "";
       JObject jobject = new JObject();
-      jobject.Add("addresses", (JToken) strAddress);
+      jobject.Add("addresses", strAddress);
       string str = XnaBalance.Connect(new XnaRequest()
       {
         reqid = "0",
@@ -890,7 +889,7 @@ namespace Obmevio
       if (JsonHelper.IsJson(str))
       {
         GetBalance.Rootobject rootobject = JsonConvert.DeserializeObject<GetBalance.Rootobject>(str);
-        double num = (double) rootobject.result.balance / 1E+08;
+        double num = rootobject.result.balance / 1E+08;
         this.txtBalance.Text = num.ToString();
       }
       return str;
@@ -899,7 +898,7 @@ namespace Obmevio
     protected string GetAccountBalance()
     {
       JObject jobject = new JObject();
-      jobject.Add("account", (JToken) "*");
+      jobject.Add("account", "*");
       string str = XnaBalance.Connect(new XnaRequest()
       {
         reqid = "0",
@@ -918,7 +917,7 @@ namespace Obmevio
     protected string GetAddressutxos(string strAddress)
     {
       JObject jobject = new JObject();
-      jobject.Add("addresses", (JToken) strAddress);
+      jobject.Add("addresses", strAddress);
       string str = XnaBalance.Connect(new XnaRequest()
       {
         reqid = "0",
@@ -950,8 +949,8 @@ namespace Obmevio
     protected double GetRawtransaction(string strTxid, string strAddress)
     {
       JObject jobject = new JObject();
-      jobject.Add("txid", (JToken) strTxid);
-      jobject.Add("verbose", (JToken) true);
+      jobject.Add("txid", strTxid);
+      jobject.Add("verbose", true);
       string input = XnaBalance.Connect(new XnaRequest()
       {
         reqid = "0",
@@ -971,7 +970,7 @@ namespace Obmevio
             string str2 = vout.scriptPubKey.addresses[0];
             float num3 = vout.value;
             if (strAddress == str2)
-              num1 += (double) num3;
+              num1 += num3;
           }
           string str3 = "";
           foreach (getrawtransaction.Vin vin in rootobject.result.vin)
@@ -984,7 +983,7 @@ namespace Obmevio
           this.txtRecentAddress.Text = str3;
           this.txtRecentAmount.Text = num1.ToString();
           DateTime dateTime = new DateTime(1970, 1, 1);
-          DateTime dateTime1 = dateTime.AddSeconds((double)rootobject.result.time);
+          DateTime dateTime1 = dateTime.AddSeconds(rootobject.result.time);
           this.lblTime.Text = dateTime1.ToString();
           Trace.WriteLine(this.lblTime.Text + " " + num1.ToString() + " " + this.txtRecentAddress.Text);
         }
@@ -1064,8 +1063,8 @@ namespace Obmevio
       this.m_ini.m_cfg[this.txtModel.Text]["Percent"].StringValue = this.txtPercent.Text;
       this.m_ini.m_cfg[this.txtModel.Text]["Price"].StringValue = this.txtPrice.Text;
       this.ModelSellerUpdate();
-      this.lbModel.Items.Add((object) this.txtModel.Text);
-      this.m_ini.m_cfg["Models"]["Models"].StringValueArray = Enumerable.ToArray<string>(Enumerable.OfType<string>((IEnumerable) this.lbModel.Items));
+      this.lbModel.Items.Add(this.txtModel.Text);
+      this.m_ini.m_cfg["Models"]["Models"].StringValueArray = this.lbModel.Items.OfType<string>().ToArray();
       this.m_ini.Save();
     }
 
@@ -1094,8 +1093,8 @@ namespace Obmevio
     protected void ModelDelete()
     {
       string txt = this.txtModel.Text;
-      this.lbModel.Items.Remove((object) this.txtModel.Text);
-      this.m_ini.m_cfg["Models"]["Models"].StringValueArray = Enumerable.ToArray<string>(Enumerable.OfType<string>((IEnumerable) this.lbModel.Items));
+      this.lbModel.Items.Remove(this.txtModel.Text);
+      this.m_ini.m_cfg["Models"]["Models"].StringValueArray = this.lbModel.Items.OfType<string>().ToArray();
       this.m_ini.m_cfg.Remove(txt);
       this.m_ini.Save();
     }

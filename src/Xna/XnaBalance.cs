@@ -11,7 +11,7 @@ namespace Obmevio.Xna
 
     public static string Connect(XnaRequest request)
     {
-      return XnaBalance.Post(XnaBalance.hostName + ":" + XnaBalance.port, JsonConvert.SerializeObject((object) request));
+      return XnaBalance.Post(XnaBalance.hostName + ":" + XnaBalance.port, JsonConvert.SerializeObject(request));
     }
 
     public static string ConnectMethod(string strMethod, string strParams)
