@@ -85,7 +85,6 @@ namespace Obmevio
       });
       if (JsonHelper.IsJson(str))
       {
-        new getnewaddress();
         JsonConvert.DeserializeObject<getnewaddress.Rootobject>(str);
       }
       return str;
@@ -120,7 +119,6 @@ namespace Obmevio
       });
       if (JsonHelper.IsJson(str))
       {
-        new getnewaddress();
         getnewaddress.Rootobject rootobject = JsonConvert.DeserializeObject<getnewaddress.Rootobject>(str);
         if (rootobject != null)
         {
@@ -231,7 +229,6 @@ namespace Obmevio
       string input = XnaBalance.Connect(request);
       if (JsonHelper.IsJson(input))
       {
-        new getnewaddress();
         this.txtSign.Text = JsonConvert.DeserializeObject<getnewaddress.Rootobject>(input).result;
       }
       return input;
@@ -313,9 +310,8 @@ namespace Obmevio
     {
       if (fhs == null)
         return;
-      foreach (FilePayHeaderSeller payHeaderSeller in fhs)
+      foreach (FilePayHeaderSeller fpfSeller in fhs)
       {
-        FilePayHeaderSeller fpfSeller = payHeaderSeller;
         ListViewItem listViewItem = new ListViewItem(fpfSeller.strAddressSeller);
         listViewItem.SubItems.Add(fpfSeller.dPercentSeller.ToString());
         this.lvSeller.Items.Add(listViewItem);
@@ -341,8 +337,7 @@ namespace Obmevio
     {
       if (this.txtFileName.Text == "")
         return;
-      int num = Marshal.SizeOf(typeof (FilePayHeader));
-      Trace.WriteLine("FilePayHeaderInit长度为：" + num.ToString());
+      Trace.WriteLine("FilePayHeaderInit长度为：" + Marshal.SizeOf(typeof (FilePayHeader)).ToString());
       using FileStream fileStream1 = new FileStream(this.txtFileName.Text + "." + this.m_fph1.strCoinName, FileMode.Create);
       BinaryWriter binaryWriter = new BinaryWriter(fileStream1);
       BinaryFileHelper.WriteStruct(binaryWriter, this.m_fph1);
@@ -417,11 +412,9 @@ namespace Obmevio
       this.m_fph1.nFlag = 1;
       this.m_fph1.nSellerCount = this.lvSeller.Items.Count;
       this.m_fph1.strCoinName = "xna";
-      double num1 = Convert.ToDouble(this.txtPercent.Text);
       this.m_fph1.strAddressIssue = this.txtAddressIssue.Text;
-      this.m_fph1.dPercentIssue = num1;
-      double num2 = Convert.ToDouble(this.txtPrice.Text);
-      this.m_fph1.dPrice = num2;
+      this.m_fph1.dPercentIssue = Convert.ToDouble(this.txtPercent.Text);
+      this.m_fph1.dPrice = Convert.ToDouble(this.txtPrice.Text);
       this.m_fph1.nCointype = 1197;
       this.m_fph1.strSecret = this.txtTSecret.Text;
       this.m_fph1.strCRC = this.txtCRC.Text;
@@ -449,8 +442,7 @@ namespace Obmevio
       string str = strCRC.Substring(strCRC.Length - 6) + "e";
       string text3 = FileCrypt.AesTextEncryption(strSecret, text1, text2) + str;
       string text4 = new Crypt4_3DES().EncryptString(text3);
-      string base64String = Convert.ToBase64String(Encoding.Default.GetBytes(text4).Take(32).ToArray());
-      return base64String;
+      return Convert.ToBase64String(Encoding.Default.GetBytes(text4).Take(32).ToArray());
     }
 
     private bool UnpackFileVersionCheck(
@@ -631,21 +623,18 @@ namespace Obmevio
       if (this.m_bDonate)
       {
         dPrice *= 0.99;
-        double num = dPrice * 0.01;
-        double amount = Convert.ToDouble(num.ToString("f8"));
-        this.Sendfromaddress(txtAddress, "DONATION_ADDRESS_PLACEHOLDER", amount);
+        double dDonation = Convert.ToDouble((dPrice * 0.01).ToString("f8"));
+        this.Sendfromaddress(txtAddress, "DONATION_ADDRESS_PLACEHOLDER", dDonation);
       }
-      double num1 = fh.dPercentIssue / 100.0 * dPrice;
-      double amount1 = Convert.ToDouble(num1.ToString("f8"));
-      string strTxID = this.Sendfromaddress(txtAddress, fh.strAddressIssue, amount1);
+      double dAmountIssue = Convert.ToDouble((fh.dPercentIssue / 100.0 * dPrice).ToString("f8"));
+      string strTxID = this.Sendfromaddress(txtAddress, fh.strAddressIssue, dAmountIssue);
       this.setProgress(2);
       if (fhs != null)
       {
         foreach (FilePayHeaderSeller fpfSeller in fhs)
         {
-          double num2 = fpfSeller.dPercentSeller / 100.0 * dPrice;
-          double amount2 = Convert.ToDouble(num2.ToString("f8"));
-          this.Sendfromaddress(txtAddress, fpfSeller.strAddressSeller, amount2);
+          double dAmountSeller = Convert.ToDouble((fpfSeller.dPercentSeller / 100.0 * dPrice).ToString("f8"));
+          this.Sendfromaddress(txtAddress, fpfSeller.strAddressSeller, dAmountSeller);
         }
       }
       this.setProgress(3);
@@ -729,15 +718,6 @@ namespace Obmevio
 
     protected int Gettxout(string strTxtid)
     {
-      JObject jobject = new JObject();
-      jobject.Add("txid", strTxtid);
-      jobject.Add("n", 1);
-      jobject.Add("include_mempool", 1);
-      XnaRequest request = new XnaRequest();
-      request.reqid = "0";
-      request.reqmethod = "gettxout";
-      request.reqparams = jobject;
-      request.reqjsonrpc = "2.0";
       string qstrMethod = "gettxout";
       string qstrParams = "[\"" + strTxtid + "\", 1, true]";
       string input = XnaBalance.ConnectMethod(qstrMethod, qstrParams);
@@ -755,15 +735,6 @@ namespace Obmevio
 
     protected int Gettxout(string strServer, string strTxtid)
     {
-      JObject jobject = new JObject();
-      jobject.Add("txid", strTxtid);
-      jobject.Add("n", 1);
-      jobject.Add("include_mempool", 1);
-      XnaRequest request = new XnaRequest();
-      request.reqid = "0";
-      request.reqmethod = "gettxout";
-      request.reqparams = jobject;
-      request.reqjsonrpc = "2.0";
       string qstrMethod = "gettxout";
       string qstrParams = "[\"" + strTxtid + "\", 1, true]";
       string input = XnaBalance.ConnectMethod(strServer, qstrMethod, qstrParams);
@@ -816,7 +787,6 @@ namespace Obmevio
     {
       if (strAddress == "")
         return false;
-      bool flag1 = false;
       string qstrMethod = "verifymessage";
       string qstrParams = "[" + JsonConvert.ToString(strAddress) + " ," + JsonConvert.ToString(strSign) + "," + JsonConvert.ToString(strMessage) + "]";
       string input = XnaBalance.ConnectMethod(qstrMethod, qstrParams);
@@ -829,7 +799,7 @@ namespace Obmevio
           return rootobject.result;
         }
       }
-      return flag1;
+      return false;
     }
 
     private void llObmevioBuy_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -889,8 +859,7 @@ namespace Obmevio
       if (JsonHelper.IsJson(str))
       {
         GetBalance.Rootobject rootobject = JsonConvert.DeserializeObject<GetBalance.Rootobject>(str);
-        double num = rootobject.result.balance / 1E+08;
-        this.txtBalance.Text = num.ToString();
+        this.txtBalance.Text = (rootobject.result.balance / 1E+08).ToString();
       }
       return str;
     }
@@ -937,8 +906,7 @@ namespace Obmevio
             string strTxid = obj.txid;
             if (!txids.Add(strTxid))
               continue;
-            double rawtransaction = this.GetRawtransaction(strTxid, strAddress);
-            num1 += rawtransaction;
+            num1 += this.GetRawtransaction(strTxid, strAddress);
           }
         }
         Trace.WriteLine("Total is ******----" + num1.ToString());
@@ -958,9 +926,8 @@ namespace Obmevio
         reqparams = jobject,
         reqjsonrpc = "2.0"
       });
-      bool flag = JsonHelper.IsJson(input);
       double num1 = 0.0;
-      if (flag)
+      if (JsonHelper.IsJson(input))
       {
         getrawtransaction.Rootobject rootobject = JsonConvert.DeserializeObject<getrawtransaction.Rootobject>(input);
         if (rootobject != null && rootobject.result != null)
@@ -968,9 +935,8 @@ namespace Obmevio
           foreach (getrawtransaction.Vout vout in rootobject.result.vout)
           {
             string str2 = vout.scriptPubKey.addresses[0];
-            float num3 = vout.value;
             if (strAddress == str2)
-              num1 += num3;
+              num1 += vout.value;
           }
           string str3 = "";
           foreach (getrawtransaction.Vin vin in rootobject.result.vin)
@@ -982,9 +948,7 @@ namespace Obmevio
           }
           this.txtRecentAddress.Text = str3;
           this.txtRecentAmount.Text = num1.ToString();
-          DateTime dateTime = new DateTime(1970, 1, 1);
-          DateTime dateTime1 = dateTime.AddSeconds(rootobject.result.time);
-          this.lblTime.Text = dateTime1.ToString();
+          this.lblTime.Text = new DateTime(1970, 1, 1).AddSeconds(rootobject.result.time).ToString();
           Trace.WriteLine(this.lblTime.Text + " " + num1.ToString() + " " + this.txtRecentAddress.Text);
         }
       }
@@ -1030,10 +994,9 @@ namespace Obmevio
 
     protected void SellerModify()
     {
-      ListViewItem listview = new ListViewItem();
       this.lvSeller.Invoke((Action) (() =>
       {
-        listview = this.lvSeller.FindItemWithText(this.txtAddressSeller.Text);
+        ListViewItem listview = this.lvSeller.FindItemWithText(this.txtAddressSeller.Text);
         if (listview == null)
           return;
         listview.SubItems[1].Text = this.txtPercentSeller.Text;
@@ -1141,10 +1104,9 @@ namespace Obmevio
 
     private string PackFileSecretHeaderGetCRC()
     {
-      string str1 = this.PackFileSecretHeaderGetString();
-      string str2 = FileCrypt.GetMD5Hash(str1, true);
-      Trace.WriteLine("CRC header----****------:" + str2);
-      return str2;
+      string strCRC = FileCrypt.GetMD5Hash(this.PackFileSecretHeaderGetString(), true);
+      Trace.WriteLine("CRC header----****------:" + strCRC);
+      return strCRC;
     }
 
     private void txtPercent_KeyPress(object sender, KeyPressEventArgs e)
