@@ -41,10 +41,10 @@ namespace Obmevio
       string defaultLanguage = Obmevio.Properties.Properties.Default.DefaultLanguage;
       MultiLanguage.SetDefaultLanguage(defaultLanguage);
       MultiLanguage.LoadLanguage(this, typeof (frmMain));
-      string lower = defaultLanguage.ToLower();
-      if (lower == "zh-cn")
+      string strLanguage = defaultLanguage.ToLower();
+      if (strLanguage == "zh-cn")
         this.CurrentSelectedLanguage = Language.ChineseSimplified;
-      else if (lower == "en-us")
+      else if (strLanguage == "en-us")
         this.CurrentSelectedLanguage = Language.English;
     }
 
@@ -172,11 +172,11 @@ namespace Obmevio
       try
       {
         this.Walletpassphrase(this.txtPwd.Text);
-        string file_secret_header_get_crc = this.PackFileSecretHeaderGetCRC();
-        string str = this.Signmessage(this.txtAddressIssue.Text, this.txtCRC.Text + file_secret_header_get_crc);
-        this.m_fph1.strSign = str;
-        this.txtSign.Text = str;
-        if (string.IsNullOrEmpty(str))
+        string strHeaderCRC = this.PackFileSecretHeaderGetCRC();
+        string strSign = this.Signmessage(this.txtAddressIssue.Text, this.txtCRC.Text + strHeaderCRC);
+        this.m_fph1.strSign = strSign;
+        this.txtSign.Text = strSign;
+        if (string.IsNullOrEmpty(strSign))
         {
           this.Info("Sign Connect error.");
         }
@@ -454,16 +454,13 @@ namespace Obmevio
       strHeader = strHeader.ToLower();
       if (strHeader != "pf1")
         return false;
-      bool flag1 = false;
-      bool flag2 = false;
+      bool bVersion = false;
+      bool bCoinName = false;
       if (nVersion == 1)
-        flag1 = true;
-      string lower = strCoinName.ToLower();
-      if (lower == "xna")
-        flag2 = true;
-      else
-        flag2 = false;
-      return flag1 & flag2;
+        bVersion = true;
+      if (strCoinName.ToLower() == "xna")
+        bCoinName = true;
+      return bVersion & bCoinName;
     }
 
     private bool UnpackFileSecretHead()
@@ -568,15 +565,15 @@ namespace Obmevio
       }
       this.m_pf = BinaryFileHelper.ReadStructContinue<FileProduct>(binaryReader, 0);
       string strSecret = filePayHeaderSecret.strSecret;
-      string strA = this.txtTCode.Text;
+      string strCode = this.txtTCode.Text;
       TimeAuthenticator authenticator = new TimeAuthenticator(null, null, 30, 2);
-      if (strA == "")
+      if (strCode == "")
       {
         MessageBox.Show("code is null！");
       }
       else
       {
-        if (authenticator.CheckCode(strSecret, strA))
+        if (authenticator.CheckCode(strSecret, strCode))
         {
           Trace.WriteLine("合格！");
         }
@@ -639,22 +636,22 @@ namespace Obmevio
       }
       this.setProgress(3);
       this.Info("Confirming...");
-      int num3 = 0;
+      int nTries = 0;
       if (!this.UnpackFilePayCheck(strTxID, 12))
       {
-        int num4;
+        int nConfirmations;
         do
         {
           Thread.Sleep(5000);
-          num4 = this.Gettxout(strTxID);
-          ++num3;
-          if (num3 > 36)
+          nConfirmations = this.Gettxout(strTxID);
+          ++nTries;
+          if (nTries > 36)
           {
             this.Info("Time out. Please check.");
             break;
           }
         }
-        while (num4 <= 0);
+        while (nConfirmations <= 0);
       }
       this.setProgress(5);
       return false;
@@ -662,34 +659,34 @@ namespace Obmevio
 
     protected bool UnpackFilePayCheck(string strTxID, int nLimits)
     {
-      int num1 = 0;
-      string str1 = this.txtIPVerify.Text + ":" + this.txtPortVerify.Text;
-      int num2 = 0;
-      bool flag = false;
+      int nConfirmations = 0;
+      string strServer = this.txtIPVerify.Text + ":" + this.txtPortVerify.Text;
+      int nTries = 0;
+      bool bLocalVerify = false;
       foreach (IPAddress address in Dns.GetHostEntry(Dns.GetHostName()).AddressList)
       {
         Trace.WriteLine("IP Address: " + address.ToString());
         if (this.txtIPVerify.Text == address.ToString())
-          flag = true;
+          bLocalVerify = true;
       }
-      if (this.txtIPVerify.Text == this.txtIP.Text | (this.txtIPVerify.Text.ToLower() == "localhost" || flag))
+      if (this.txtIPVerify.Text == this.txtIP.Text || this.txtIPVerify.Text.ToLower() == "localhost" || bLocalVerify)
       {
-        Trace.WriteLine("Backup node looping----" + str1);
+        Trace.WriteLine("Backup node looping----" + strServer);
         Thread.Sleep(60000);
         return false;
       }
       do
       {
         Thread.Sleep(5000);
-        Trace.WriteLine("Backup node confirming----" + str1);
-        num1 = this.Gettxout(str1, strTxID);
-        if (num1 >= 0)
+        Trace.WriteLine("Backup node confirming----" + strServer);
+        nConfirmations = this.Gettxout(strServer, strTxID);
+        if (nConfirmations >= 0)
           return true;
-        ++num2;
-        if (num2 > nLimits)
+        ++nTries;
+        if (nTries > nLimits)
           return false;
       }
-      while (num1 < 0);
+      while (nConfirmations < 0);
       return false;
     }
 
@@ -897,19 +894,19 @@ namespace Obmevio
       if (JsonHelper.IsJson(str))
       {
         getaddressutxos.Rootobject rootobject = JsonConvert.DeserializeObject<getaddressutxos.Rootobject>(str);
-        double num1 = 0.0;
+        double dTotal = 0.0;
         HashSet<string> txids = new HashSet<string>();
         if (rootobject != null)
         {
-          foreach (getaddressutxos.Result obj in rootobject.result)
+          foreach (getaddressutxos.Result utxo in rootobject.result)
           {
-            string strTxid = obj.txid;
+            string strTxid = utxo.txid;
             if (!txids.Add(strTxid))
               continue;
-            num1 += this.GetRawtransaction(strTxid, strAddress);
+            dTotal += this.GetRawtransaction(strTxid, strAddress);
           }
         }
-        Trace.WriteLine("Total is ******----" + num1.ToString());
+        Trace.WriteLine("Total is ******----" + dTotal.ToString());
       }
       return str;
     }
@@ -926,7 +923,7 @@ namespace Obmevio
         reqparams = jobject,
         reqjsonrpc = "2.0"
       });
-      double num1 = 0.0;
+      double dAmount = 0.0;
       if (JsonHelper.IsJson(input))
       {
         getrawtransaction.Rootobject rootobject = JsonConvert.DeserializeObject<getrawtransaction.Rootobject>(input);
@@ -934,25 +931,25 @@ namespace Obmevio
         {
           foreach (getrawtransaction.Vout vout in rootobject.result.vout)
           {
-            string str2 = vout.scriptPubKey.addresses[0];
-            if (strAddress == str2)
-              num1 += vout.value;
+            string strAddressOut = vout.scriptPubKey.addresses[0];
+            if (strAddress == strAddressOut)
+              dAmount += vout.value;
           }
-          string str3 = "";
+          string strAddressesIn = "";
           foreach (getrawtransaction.Vin vin in rootobject.result.vin)
           {
-            if (str3 == "")
-              str3 = vin.address;
-            else if (str3.IndexOf(vin.address) < 0)
-              str3 = str3 + "," + vin.address;
+            if (strAddressesIn == "")
+              strAddressesIn = vin.address;
+            else if (strAddressesIn.IndexOf(vin.address) < 0)
+              strAddressesIn = strAddressesIn + "," + vin.address;
           }
-          this.txtRecentAddress.Text = str3;
-          this.txtRecentAmount.Text = num1.ToString();
+          this.txtRecentAddress.Text = strAddressesIn;
+          this.txtRecentAmount.Text = dAmount.ToString();
           this.lblTime.Text = new DateTime(1970, 1, 1).AddSeconds(rootobject.result.time).ToString();
-          Trace.WriteLine(this.lblTime.Text + " " + num1.ToString() + " " + this.txtRecentAddress.Text);
+          Trace.WriteLine(this.lblTime.Text + " " + dAmount.ToString() + " " + this.txtRecentAddress.Text);
         }
       }
-      return num1;
+      return dAmount;
     }
 
     private void llObmevioBuyIni_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1034,12 +1031,12 @@ namespace Obmevio
     protected void ModelSellerUpdate()
     {
       string[] values = new string[this.lvSeller.Items.Count * 2];
-      int num = 0;
+      int index = 0;
       foreach (ListViewItem listViewItem in this.lvSeller.Items)
       {
-        values[num] = listViewItem.SubItems[0].Text;
-        values[num + 1] = listViewItem.SubItems[1].Text;
-        num += 2;
+        values[index] = listViewItem.SubItems[0].Text;
+        values[index + 1] = listViewItem.SubItems[1].Text;
+        index += 2;
       }
       this.m_ini.m_cfg[this.txtModel.Text]["Seller"].StringValueArray = values;
     }
@@ -1055,10 +1052,10 @@ namespace Obmevio
 
     protected void ModelDelete()
     {
-      string txt = this.txtModel.Text;
+      string strModel = this.txtModel.Text;
       this.lbModel.Items.Remove(this.txtModel.Text);
       this.m_ini.m_cfg["Models"]["Models"].StringValueArray = this.lbModel.Items.OfType<string>().ToArray();
-      this.m_ini.m_cfg.Remove(txt);
+      this.m_ini.m_cfg.Remove(strModel);
       this.m_ini.Save();
     }
 
